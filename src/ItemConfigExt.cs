@@ -1,0 +1,11 @@
+using Jotunn.Configs;
+
+namespace Hallowheim.Config
+{
+    /// <summary>
+    /// The item config that the item catalogue declares its entries with.
+    /// </summary>
+    public class ItemConfigExt : ItemConfig
+    {
+    }
+}
