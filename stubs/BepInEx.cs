@@ -13,12 +13,9 @@ namespace BepInEx
     {
         public BepInPlugin(string guid, string name, string version)
         {
-            GUID = guid;
             Name = name;
             Version = version;
         }
-
-        public string GUID { get; }
 
         public string Name { get; }
 

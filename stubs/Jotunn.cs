@@ -112,15 +112,14 @@ namespace Jotunn.Managers
 
         public List<CustomItem> Items { get; } = new List<CustomItem>();
 
-        public bool AddItem(CustomItem customItem)
+        public void AddItem(CustomItem customItem)
         {
             if (customItem.ItemPrefab == null)
             {
                 Log.Warning($"Item \"{customItem.Config.Name}\" has no prefab and is not added");
-                return false;
+                return;
             }
             Items.Add(customItem);
-            return true;
         }
     }
 
@@ -130,15 +129,14 @@ namespace Jotunn.Managers
 
         public List<CustomPiece> Pieces { get; } = new List<CustomPiece>();
 
-        public bool AddPiece(CustomPiece customPiece)
+        public void AddPiece(CustomPiece customPiece)
         {
             if (customPiece.PiecePrefab == null)
             {
                 Log.Warning($"Piece \"{customPiece.Config.Name}\" has no prefab and is not added");
-                return false;
+                return;
             }
             Pieces.Add(customPiece);
-            return true;
         }
     }
 

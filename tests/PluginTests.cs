@@ -12,12 +12,6 @@ using Xunit;
 // each counts what its start adds.
 public class PluginTests
 {
-    private static void Start()
-    {
-        Type pluginType = Assembly.Load("Hallowheim").GetTypes().Single(type => type.GetCustomAttribute<BepInPlugin>() != null);
-        pluginType.GetMethod("Awake", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Activator.CreateInstance(pluginType), null);
-    }
-
     private static (CustomItem[] items, CustomPiece[] pieces, string output) StartAndCollect()
     {
         int items = ItemManager.Instance.Items.Count, pieces = PieceManager.Instance.Pieces.Count;
@@ -26,7 +20,8 @@ public class PluginTests
         Console.SetOut(output);
         try
         {
-            Start();
+            Type pluginType = Assembly.Load("Hallowheim").GetTypes().Single(type => type.GetCustomAttribute<BepInPlugin>() != null);
+            pluginType.GetMethod("Awake", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Activator.CreateInstance(pluginType), null);
         }
         finally
         {
